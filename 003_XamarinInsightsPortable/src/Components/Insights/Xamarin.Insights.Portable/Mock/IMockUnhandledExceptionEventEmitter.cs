@@ -1,0 +1,9 @@
+namespace Xamarin.InsightsCore
+{
+	using System;
+
+	internal interface IMockUnhandledExceptionEventEmitter
+	{
+		event EventHandler<PortableUnhandledExceptionEventArgs> UnhandledException;
+	}
+}

@@ -1,0 +1,9 @@
+namespace Xamarin.InsightsCore.States
+{
+	internal enum CompressionMode
+	{
+		Compress,
+		Decompress,
+		Uncompressed
+	}
+}

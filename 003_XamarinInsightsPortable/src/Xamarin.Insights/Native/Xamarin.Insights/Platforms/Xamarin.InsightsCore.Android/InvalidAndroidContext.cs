@@ -1,0 +1,11 @@
+namespace Xamarin.InsightsCore
+{
+	using System;
+
+	internal class InvalidAndroidContext : Exception
+	{
+		public InvalidAndroidContext()
+		{
+		}
+	}
+}

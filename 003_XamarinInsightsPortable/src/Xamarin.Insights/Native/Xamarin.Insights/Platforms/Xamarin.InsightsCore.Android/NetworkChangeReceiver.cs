@@ -1,0 +1,69 @@
+namespace Xamarin.InsightsCore
+{
+	using System;
+	using Android.Content;
+
+	internal class NetworkChangeReceiver : BroadcastReceiver
+	{
+		private readonly Context context;
+		public event EventHandler<EventArgs> NetworkChanged;
+		private bool isRegistered;
+		private readonly object syncRoot = new Object();
+
+		public NetworkChangeReceiver(Context context)
+		{
+			this.context = context;
+		}
+
+		public void Register()
+		{
+			lock (this.syncRoot)
+			{
+				if (this.isRegistered)
+				{
+					return;
+				}
+
+				try
+				{
+					this.context.RegisterReceiver(this, new IntentFilter("android.net.conn.CONNECTIVITY_CHANGE"));
+					this.isRegistered = true;
+				}
+				catch (Exception)
+				{
+					throw new InvalidAndroidContext();
+				}
+			}
+		}
+
+		public void UnRegister()
+		{
+			lock (this.syncRoot)
+			{
+				if (!this.isRegistered)
+				{
+					return;
+				}
+
+				this.context.UnregisterReceiver(this);
+				this.isRegistered = false;
+			}
+		}
+
+		public override void OnReceive(Context context, Intent intent)
+		{
+			if (this.NetworkChanged == null)
+			{
+				return;
+			}
+
+			try
+			{
+				this.NetworkChanged(this, null);
+			}
+			catch (NullReferenceException)
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Xamarin.InsightsCore.Json;
+using Xamarin.InsightsCore.States;
+
+namespace Xamarin.InsightsCore
+{
+	internal static class IOWriter
+	{
+		public static void WriteDiskImage(string fileName, string stringToWrite, CompressionMode compressionMode=CompressionMode.Uncompressed)
+		{
+			// because xamarin proguard may be enabled, it will crash if you use any lambdas :'(
+			if (fileName == null)
+			{
+				return;
+			}
+
+			var outputFilename = fileName;
+			if (compressionMode == CompressionMode.Uncompressed)
+			{
+				if (Device.PlatformServices.IsCompressedStreamSupported ())
+				{
+					outputFilename = outputFilename + ".gz";
+				}
+				else
+				{
+					Device.PlatformServices.LogWarning("Compressed stream is not supported.  Falling back to uncompressed stream");
+				}
+			}
+
+			lock (outputFilename)
+			{
+				Device.PlatformServices.LogDebug("writing to " + outputFilename + ": ");
+				// initilizes the file
+				try
+				{
+					
+					using (var stream = Device.PlatformServices.GetFileWriteStreamBlocking(outputFilename))
+					{
+						stream.SetLength(0);
+						stream.Flush();
+
+						var writeToStream = stream;
+
+						if (compressionMode == CompressionMode.Uncompressed && stringToWrite.Length > 0)
+						{
+							if (Device.PlatformServices.IsCompressedStreamSupported())
+							{
+								writeToStream = Device.PlatformServices.GetCompressedStream(stream, CompressionMode.Compress);
+							}
+						}
+
+						var outputString = new UTF8Encoding().GetBytes(stringToWrite);
+						// ReSharper disable once InvertIf
+						if (outputString.Length > 0)
+						{
+							writeToStream.Write(outputString, 0, outputString.Length);
+							writeToStream.Flush();
+						}
+						if (writeToStream != stream)
+						{
+							writeToStream.Dispose();
+						}
+					}
+				}
+				catch (IOException exception)
+				{
+					Device.PlatformServices.LogWarning("Could not write journal: " + exception.Message + "\n" + TinyJson.Serialize (exception));
+					Device.PlatformServices.EmitInternalException(exception, true);
+				}
+			}
+		}
+
+		private static byte[] ReadRawStream(Stream readStream)
+		{
+			var blocks = new List<Tuple<byte[], int>>();
+			try
+			{
+				int bytes, size;
+				while (readStream.Length >= 1)
+				{
+					var outputBuffer = new byte[65536];
+					bytes = readStream.Read(outputBuffer, 0, 65536);
+					if (0 >= bytes)
+						break;
+					blocks.Add(Tuple.Create(outputBuffer, bytes));
+				}
+				size = blocks.Sum(findSize => findSize.Item2);
+
+				var realOutput = new byte[size];
+				var integer = 0;
+				foreach (var tuple in blocks)
+				{
+					Buffer.BlockCopy(tuple.Item1, 0, realOutput, integer, tuple.Item2);
+					integer += tuple.Item2;
+				}
+
+				return realOutput;
+			}
+			catch
+			{
+				// not sure why we'd come here. It happens occasionally when you are offline on iOS.
+			}
+			return new byte[0];
+		}
+
+		internal static byte[] ReadRawDiskImage(string fileName)
+		{
+			lock (fileName)
+			{
+				Device.PlatformServices.LogDebug("Reading disk image: " + fileName);
+				using (var readStream = Device.PlatformServices.GetFileReadStream(fileName).Result)
+				{
+					return ReadRawStream(readStream);
+				}
+			}
+		}
+	}
+}
