@@ -13,6 +13,7 @@ namespace Program.Tests
 		[Theory]
 		[InlineData ("Xamarin.Android.Support.v7.CardView", "android/support/v7/cardview/CardView")]
 		[InlineData ("GalreRo.Android", "android/support/v7/gridlayout/GridLayout")]
+		[InlineData ("Xamarin.GooglePlayServices.Analytics", "com/google/android/gms/analytics/Logger")]
 		[InlineData ("Xamarin.GooglePlayServices.Gcm", "com/google/android/gms/gcm/Unknown")]
 		public void MappedJavaNamesResolveToTheirManagedTypes (string assemblyName, string unmappedName)
 		{
