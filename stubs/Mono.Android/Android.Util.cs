@@ -1,4 +1,4 @@
-// Stand-in for Xamarin.Android's Android.Util: the log writes to standard error.
+// Stand-in for Xamarin.Android's Android.Util: the log writes to standard error; the display metrics.
 using System;
 
 namespace Android.Util {
@@ -15,5 +15,15 @@ namespace Android.Util {
 		public static int Info (string tag, string msg) { return Write ('I', tag, msg); }
 		public static int Verbose (string tag, string msg) { return Write ('V', tag, msg); }
 		public static int Warn (string tag, string msg) { return Write ('W', tag, msg); }
+	}
+}
+
+namespace Android.Util {
+
+	public class DisplayMetrics : Java.Lang.Object {
+		public int WidthPixels;
+		public int HeightPixels;
+		public float Xdpi;
+		public float Ydpi;
 	}
 }

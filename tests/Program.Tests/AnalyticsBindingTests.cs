@@ -25,7 +25,7 @@ namespace Program.Tests
 			return handler.DynamicInvoke (new object[] { IntPtr.Zero, handle }.Concat (args).ToArray ());
 		}
 
-		static string CaptureLog (Action action)
+		internal static string CaptureLog (Action action)
 		{
 			var log = new StringWriter ();
 			var error = Console.Error;

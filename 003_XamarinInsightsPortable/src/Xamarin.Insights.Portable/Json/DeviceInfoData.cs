@@ -2,7 +2,7 @@ namespace Xamarin.InsightsCore.Json
 {
 	using System;
 
-	using Insights;
+	using static Xamarin.Insights;
 
 	using Xamarin.InsightsCore.Attributes;
 

@@ -2,7 +2,7 @@ namespace Xamarin.InsightsCore.Json
 {
 	using System;
 
-	using Insights;
+	using static Xamarin.Insights;
 
 	internal class RawException : Envelope
 	{
@@ -35,12 +35,12 @@ namespace Xamarin.InsightsCore.Json
 	internal class ExceptionMessage
 	{
 		public readonly Exception BaseException;
-		private readonly Severity warningLevel;
+		public readonly Severity WarningLevel;
 
 		public ExceptionMessage(Exception baseException, Severity warningLevel)
 		{
 			this.BaseException = baseException;
-			this.warningLevel = warningLevel;
+			this.WarningLevel = warningLevel;
 		}
 	}
 }

@@ -552,7 +552,7 @@ namespace Xamarin.InsightsCore
 				? "xamPendingStartupCrashReport"
 				: "xamPendingCrashReport", apiKey, ".note");
 			
-			IOWriter.WriteDiskImage(fileId, "");
+			IOWriter.WriteDiskImage(fileId, "", CompressionMode.Compress);
 
 			Track ("X-App-State", "status", "Crashed");
 

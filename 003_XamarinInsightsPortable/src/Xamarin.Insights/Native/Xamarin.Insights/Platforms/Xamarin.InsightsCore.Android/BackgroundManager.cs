@@ -23,6 +23,7 @@ namespace Xamarin.InsightsCore
 
 			this.context = context;
 			this.IsBackgrounded = false;
+			AppDomain.CurrentDomain.ProcessExit += (sender, args) => this.OnTerminating();
 			Task.Delay(10000).ContinueWith(task => this.CheckForApplication());
 		}
 

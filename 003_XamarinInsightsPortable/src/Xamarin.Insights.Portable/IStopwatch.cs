@@ -1,0 +1,9 @@
+namespace Xamarin.InsightsCore
+{
+	/// <summary>
+	/// Platform timer
+	/// </summary>
+	internal interface IStopwatch
+	{
+	}
+}

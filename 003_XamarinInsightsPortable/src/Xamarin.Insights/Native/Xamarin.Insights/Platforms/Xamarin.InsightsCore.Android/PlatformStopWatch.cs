@@ -1,0 +1,6 @@
+namespace Xamarin.InsightsCore
+{
+	internal class PlatformStopWatch : IStopwatch
+	{
+	}
+}
