@@ -9,6 +9,13 @@ using Android.Runtime;
 
 namespace Android.App {
 
+	// read by the host, as Android reads the manifest made from it
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ActivityAttribute : Attribute {
+		public string Label { get; set; }
+		public bool MainLauncher { get; set; }
+	}
+
 	public class Application : Context {
 
 		readonly string packageName;

@@ -120,6 +120,14 @@ namespace Program.Tests
 		}
 
 		[Fact]
+		public void HostStartOfMainActivitySendsStarted ()
+		{
+			AndroidHost.Program.Start ();
+
+			WaitFor ("track X-App-State status=Started");
+		}
+
+		[Fact]
 		public void DebugKeySendsNothing ()
 		{
 			Insights.Initialize (Insights.DebugModeKey, application);
