@@ -204,15 +204,16 @@ namespace Program.Tests
 			Insights.Initialize (ApiKey, application);
 			var instrumentation = new Instrumentation ();
 			var activity = instrumentation.NewActivity (typeof (Activity), application);
-			Thread.Sleep (10500); // the background manager listens from 10 s on
+			var backgroundManager = (BackgroundManager) typeof (PlatformServices).GetField ("backgroundManager", Private).GetValue (Device.PlatformServices);
 
-			application.OnTrimMemory (TrimMemory.UiHidden);
+			// the background manager listens from 10 s on
+			for (var end = DateTime.Now.AddSeconds (20); !backgroundManager.IsBackgrounded && DateTime.Now < end; Thread.Sleep (250))
+				application.OnTrimMemory (TrimMemory.UiHidden);
 			WaitFor ("track X-App-State status=Background");
 			instrumentation.CallActivityOnStart (activity);
 			WaitFor ("track X-App-State status=Resumed");
 
 			// the process exits
-			var backgroundManager = typeof (PlatformServices).GetField ("backgroundManager", Private).GetValue (Device.PlatformServices);
 			var processExit = (EventHandler) typeof (AppDomain).GetField ("ProcessExit", Private).GetValue (AppDomain.CurrentDomain);
 			processExit.GetInvocationList ().Single (handler => handler.Target == backgroundManager).DynamicInvoke (null, EventArgs.Empty);
 			WaitFor ("track X-App-State status=Terminated");
