@@ -44,7 +44,6 @@ namespace Android.Runtime {
 		public JValue (bool value) { Value = value; }
 		public JValue (int value) { Value = value; }
 		public JValue (long value) { Value = value; }
-		public JValue (float value) { Value = value; }
 		public JValue (double value) { Value = value; }
 		public JValue (IntPtr handle) { Value = handle; }
 		public JValue (IJavaObject value) { Value = value == null ? IntPtr.Zero : value.Handle; }
@@ -81,7 +80,6 @@ namespace Android.Runtime {
 		}
 
 		public Exception Exception { get; }
-		public bool Handled { get; set; }
 	}
 
 	public static class AndroidEnvironment {
@@ -178,10 +176,6 @@ namespace Android.Runtime {
 		{
 		}
 
-		public static void DeleteGlobalRef (IntPtr jobject)
-		{
-		}
-
 		public static void CallVoidMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms)
 		{
 			Call (jobject, jmethod, parms);
@@ -193,11 +187,6 @@ namespace Android.Runtime {
 		}
 
 		public static int CallIntMethod (IntPtr jobject, IntPtr jmethod, params JValue[] parms)
-		{
-			return (int) Call (jobject, jmethod, parms);
-		}
-
-		public static int CallNonvirtualIntMethod (IntPtr jobject, IntPtr jclass, IntPtr jmethod, params JValue[] parms)
 		{
 			return (int) Call (jobject, jmethod, parms);
 		}
