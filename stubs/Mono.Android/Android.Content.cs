@@ -14,7 +14,7 @@ using Android.Util;
 
 namespace Android.Content {
 
-	public class Context : Java.Lang.Object {
+	public abstract class Context : Java.Lang.Object {
 
 		public const string ConnectivityService = "connectivity";
 		public const string TelephonyService = "phone";

@@ -42,42 +42,32 @@ namespace Program.Tests
 			server.Dispose ();
 		}
 
-		internal static void ResetInsights ()
+		static void ResetInsights ()
 		{
 			Device.platformServices = null;
 			typeof (Device).GetField ("core", Private).SetValue (null, null);
 			typeof (Insights).GetField ("HasPendingCrashReport", Private).SetValue (null, null);
 		}
 
-		internal static Server StartServerAt (string variable = "INSIGHTS_API_URL")
+		void StartServer ()
 		{
+			server?.Dispose ();
 			var port = new TcpListener (IPAddress.Loopback, 0);
 			port.Start ();
 			var url = "http://localhost:" + ((IPEndPoint) port.LocalEndpoint).Port + "/";
 			port.Stop ();
-			Environment.SetEnvironmentVariable (variable, url);
-			return new Server (url);
+			Environment.SetEnvironmentVariable ("INSIGHTS_API_URL", url);
+			server = new Server (url);
 		}
 
-		void StartServer ()
+		string WaitFor (string record)
 		{
-			server?.Dispose ();
-			server = StartServerAt ();
-		}
-
-		internal static string WaitFor (Server server, string record, int seconds = 25)
-		{
-			for (var end = DateTime.Now.AddSeconds (seconds); DateTime.Now < end; Thread.Sleep (200)) {
+			for (var end = DateTime.Now.AddSeconds (25); DateTime.Now < end; Thread.Sleep (200)) {
 				var found = server.Records.FirstOrDefault (line => line.StartsWith (record));
 				if (found != null)
 					return found;
 			}
 			throw new Xunit.Sdk.XunitException ("No record " + record + " in:\n" + string.Join ("\n", server.Records));
-		}
-
-		string WaitFor (string record)
-		{
-			return WaitFor (server, record);
 		}
 
 		ConnectivityManager Connectivity {
