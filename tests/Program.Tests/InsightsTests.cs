@@ -160,6 +160,10 @@ namespace Program.Tests
 			Device.PlatformServices = new PlatformServices (application, emitter);
 			Insights.Initialize (ApiKey, application);
 
+			// a file written from several threads at once, its name built anew each time
+			var log = AnalyticsBindingTests.CaptureLog (() => System.Threading.Tasks.Parallel.For (0, 100, n => IOWriter.WriteDiskImage (new string ('j', 8), "{}")));
+			Assert.DoesNotContain ("Could not write journal", log);
+
 			emitter.Raise (new NullReferenceException ("crashed"));
 
 			Assert.Contains ("xamPendingStartupCrashReport-" + ApiKey + ".note", StoredFiles ());

@@ -37,7 +37,7 @@ namespace Xamarin.InsightsCore.Json
 
 			this.DeviceId = uniqueDeviceId;
 
-			this.ApiRevision = apiRevision + 5;
+			this.ApiRevision = apiRevision;
 
 			this.Timestamp = (Utilities.GetMillisecondsSinceEpoch());
 

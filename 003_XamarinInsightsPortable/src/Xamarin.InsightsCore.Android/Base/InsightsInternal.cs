@@ -222,7 +222,6 @@ namespace Xamarin.InsightsCore
 				}
 				if(file.EndsWith(startupId)) {
 					foundStartup = true;
-					break;
 				}
 			}
 

@@ -31,7 +31,7 @@ namespace Xamarin.InsightsCore
 				}
 			}
 
-			lock (outputFilename)
+			lock (string.Intern(outputFilename))
 			{
 				Device.PlatformServices.LogDebug("writing to " + outputFilename + ": ");
 				// initilizes the file
@@ -109,7 +109,7 @@ namespace Xamarin.InsightsCore
 
 		internal static byte[] ReadRawDiskImage(string fileName)
 		{
-			lock (fileName)
+			lock (string.Intern(fileName))
 			{
 				Device.PlatformServices.LogDebug("Reading disk image: " + fileName);
 				using (var readStream = Device.PlatformServices.GetFileReadStream(fileName).Result)

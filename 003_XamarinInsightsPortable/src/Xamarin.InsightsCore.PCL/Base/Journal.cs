@@ -51,7 +51,7 @@ namespace Xamarin.InsightsCore
 					if (a.Timestamp != b.Timestamp) {
 						return a.Timestamp < b.Timestamp ? -1 : 1;
 					} else {
-						return a.InTimestampOrder < b.InTimestampOrder ? -1 : 1;
+						return a.InTimestampOrder.CompareTo (b.InTimestampOrder);
 					}
 				});
 				return TinyJson.Serialize (stackCopy);

@@ -39,9 +39,9 @@ namespace Xamarin.InsightsCore
 		{
 			if (this.isInputStream)
 			{
-				long skipped = this.gzipInputStream.Skip(offset);
+				long skipped = this.gzipInputStream.Skip(origin == SeekOrigin.Begin ? offset - this.position : offset);
 				this.position += skipped;
-				return skipped;
+				return this.position;
 			}
 
 			return 0;

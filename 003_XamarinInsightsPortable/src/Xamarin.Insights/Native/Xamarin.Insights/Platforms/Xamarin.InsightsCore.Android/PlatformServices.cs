@@ -271,7 +271,10 @@ namespace Xamarin.InsightsCore
 
 		public string[] GetDirectoryListing()
 		{
-			return IsolatedStorageFile.GetUserStoreForApplication().GetFileNames();
+			using (var storage = IsolatedStorageFile.GetUserStoreForApplication())
+			{
+				return storage.GetFileNames();
+			}
 		}
 
 		public string GetAppVersion()
