@@ -163,6 +163,13 @@ namespace Program.Tests
 			// a file written from several threads at once, its name built anew each time
 			var log = AnalyticsBindingTests.CaptureLog (() => System.Threading.Tasks.Parallel.For (0, 100, n => IOWriter.WriteDiskImage (new string ('j', 8), "{}")));
 			Assert.DoesNotContain ("Could not write journal", log);
+			// a stored file written again with shorter content
+			foreach (var content in new[] { "longer", "short" })
+				using (var stream = Device.PlatformServices.GetFileWriteStreamBlocking ("stored"))
+					stream.Write (System.Text.Encoding.UTF8.GetBytes (content));
+			using (var storage = IsolatedStorageFile.GetUserStoreForApplication ())
+			using (var reader = new StreamReader (storage.OpenFile ("stored", FileMode.Open)))
+				Assert.Equal ("short", reader.ReadToEnd ());
 
 			emitter.Raise (new NullReferenceException ("crashed"));
 

@@ -232,7 +232,7 @@ namespace Xamarin.InsightsCore
 		{
 			using (var storage = IsolatedStorageFile.GetUserStoreForApplication())
 			{
-				return storage.OpenFile(id, FileMode.OpenOrCreate, FileAccess.Write) as Stream;
+				return storage.OpenFile(id, FileMode.Create, FileAccess.Write) as Stream;
 			}
 		}
 
