@@ -167,9 +167,7 @@ namespace Program.Tests
 			foreach (var content in new[] { "longer", "short" })
 				using (var stream = Device.PlatformServices.GetFileWriteStreamBlocking ("stored"))
 					stream.Write (System.Text.Encoding.UTF8.GetBytes (content));
-			using (var storage = IsolatedStorageFile.GetUserStoreForApplication ())
-			using (var reader = new StreamReader (storage.OpenFile ("stored", FileMode.Open)))
-				Assert.Equal ("short", reader.ReadToEnd ());
+			Assert.Equal ("short", System.Text.Encoding.UTF8.GetString (IOWriter.ReadRawDiskImage ("stored")));
 
 			emitter.Raise (new NullReferenceException ("crashed"));
 
