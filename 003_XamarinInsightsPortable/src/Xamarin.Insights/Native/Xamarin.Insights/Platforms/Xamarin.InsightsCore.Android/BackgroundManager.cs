@@ -16,7 +16,7 @@ namespace Xamarin.InsightsCore
 
 		public BackgroundManager(Context context)
 		{
-			if ((int)Build.VERSION.SdkInt < 14)
+			if (Build.VERSION.SdkInt < BuildVersionCodes.IceCreamSandwich)
 			{
 				return;
 			}
@@ -66,7 +66,7 @@ namespace Xamarin.InsightsCore
 			var application = this.context.ApplicationContext as Application;
 			if (application != null)
 			{
-				if ((int)Build.VERSION.SdkInt >= 14)
+				if (Build.VERSION.SdkInt >= BuildVersionCodes.IceCreamSandwich)
 				{
 					application.RegisterActivityLifecycleCallbacks(this);
 					application.RegisterComponentCallbacks(this);

@@ -2,6 +2,7 @@ namespace Xamarin.InsightsCore
 {
 	using System;
 	using Android.Content;
+	using Android.Net;
 
 	internal class NetworkChangeReceiver : BroadcastReceiver
 	{
@@ -26,7 +27,7 @@ namespace Xamarin.InsightsCore
 
 				try
 				{
-					this.context.RegisterReceiver(this, new IntentFilter("android.net.conn.CONNECTIVITY_CHANGE"));
+					this.context.RegisterReceiver(this, new IntentFilter(ConnectivityManager.ConnectivityAction));
 					this.isRegistered = true;
 				}
 				catch (Exception)

@@ -25,7 +25,7 @@ namespace Xamarin.InsightsCore
 		private readonly ExceptionProcessor exceptionProcessor;
 		private readonly HardwareDetector hardwareDetector;
 		private readonly LogCatProcessor logCatProcessor;
-		private string getAppVersionCache = "";
+		private string appVersionCache = "";
 
 		public PlatformServices(Context context)
 		{
@@ -37,7 +37,7 @@ namespace Xamarin.InsightsCore
 			this.exceptionProcessor = new ExceptionProcessor(this.appContext);
 			this.logCatProcessor = new LogCatProcessor();
 
-			if ((int)Build.VERSION.SdkInt >= 14)
+			if (Build.VERSION.SdkInt >= BuildVersionCodes.IceCreamSandwich)
 			{
 				this.backgroundManager = new BackgroundManager(this.appContext);
 				this.backgroundManager.BackgroundedChanged += this.OnBackgroundManagerStateChange;
@@ -143,7 +143,7 @@ namespace Xamarin.InsightsCore
 
 		public bool IsBackgrounded()
 		{
-			return (int)Build.VERSION.SdkInt >= 14 && this.backgroundManager.IsBackgrounded;
+			return Build.VERSION.SdkInt >= BuildVersionCodes.IceCreamSandwich && this.backgroundManager.IsBackgrounded;
 		}
 
 		public IExceptionProcessor GetExceptionProcessor()
@@ -176,8 +176,7 @@ namespace Xamarin.InsightsCore
 			var provider = new SHA512Managed();
 			byte[] textData = Encoding.Unicode.GetBytes(input);
 			byte[] hash = provider.ComputeHash(textData);
-			string text = BitConverter.ToString(hash);
-			return text;
+			return BitConverter.ToString(hash);
 		}
 
 		public long GetMilliSecondsSinceEpoch()
@@ -232,7 +231,7 @@ namespace Xamarin.InsightsCore
 		{
 			using (var storage = IsolatedStorageFile.GetUserStoreForApplication())
 			{
-				return storage.OpenFile(id, FileMode.Create, FileAccess.Write) as Stream;
+				return storage.OpenFile(id, FileMode.Create, FileAccess.Write);
 			}
 		}
 
@@ -279,7 +278,7 @@ namespace Xamarin.InsightsCore
 
 		public string GetAppVersion()
 		{
-			if (String.IsNullOrEmpty(this.getAppVersionCache))
+			if (String.IsNullOrEmpty(this.appVersionCache))
 			{
 				if (this.appContext != null && this.appContext.PackageManager != null)
 				{
@@ -292,7 +291,7 @@ namespace Xamarin.InsightsCore
 			}
 			else
 			{
-				return this.getAppVersionCache;
+				return this.appVersionCache;
 			}
 		}
 
