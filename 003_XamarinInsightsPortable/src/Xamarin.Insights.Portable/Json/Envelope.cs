@@ -39,7 +39,7 @@ namespace Xamarin.InsightsCore.Json
 
 			this.ApiRevision = apiRevision;
 
-			this.Timestamp = (Utilities.GetMillisecondsSinceEpoch());
+			this.Timestamp = Utilities.GetMillisecondsSinceEpoch();
 
 			lock (syncRoot)
 			{

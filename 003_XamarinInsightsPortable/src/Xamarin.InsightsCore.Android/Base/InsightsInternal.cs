@@ -514,8 +514,7 @@ namespace Xamarin.InsightsCore
 			try
 			{
 				Track("X-App-State", "status", "Terminated");
-				var os = WebApi.Save();
-				os.Wait();
+				WebApi.Save().Wait();
 			}
 			catch (Exception exception)
 			{

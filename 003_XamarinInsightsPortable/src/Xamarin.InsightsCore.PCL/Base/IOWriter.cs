@@ -53,11 +53,11 @@ namespace Xamarin.InsightsCore
 							}
 						}
 
-						var outputString = new UTF8Encoding().GetBytes(stringToWrite);
+						var outputBytes = new UTF8Encoding().GetBytes(stringToWrite);
 						// ReSharper disable once InvertIf
-						if (outputString.Length > 0)
+						if (outputBytes.Length > 0)
 						{
-							writeToStream.Write(outputString, 0, outputString.Length);
+							writeToStream.Write(outputBytes, 0, outputBytes.Length);
 							writeToStream.Flush();
 						}
 						if (writeToStream != stream)
@@ -83,19 +83,19 @@ namespace Xamarin.InsightsCore
 				while (readStream.Length >= 1)
 				{
 					var outputBuffer = new byte[65536];
-					bytes = readStream.Read(outputBuffer, 0, 65536);
+					bytes = readStream.Read(outputBuffer, 0, outputBuffer.Length);
 					if (0 >= bytes)
 						break;
 					blocks.Add(Tuple.Create(outputBuffer, bytes));
 				}
-				size = blocks.Sum(findSize => findSize.Item2);
+				size = blocks.Sum(block => block.Item2);
 
 				var realOutput = new byte[size];
-				var integer = 0;
-				foreach (var tuple in blocks)
+				var offset = 0;
+				foreach (var block in blocks)
 				{
-					Buffer.BlockCopy(tuple.Item1, 0, realOutput, integer, tuple.Item2);
-					integer += tuple.Item2;
+					Buffer.BlockCopy(block.Item1, 0, realOutput, offset, block.Item2);
+					offset += block.Item2;
 				}
 
 				return realOutput;
